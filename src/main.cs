@@ -1,0 +1,747 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Management;
+using System.Windows.Forms;
+using System.IO.Ports;
+using System.IO;
+using System.Media;
+
+namespace 机房监控
+{
+    public partial class main : Form
+    {
+        #region 商品操作
+        /// <summary>
+        /// 商品集合的显示和操作
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void button15_Click(object sender, EventArgs e)
+        {
+            // An empty search box shows the whole catalogue. Otherwise only items whose number or
+            // name equals the text exactly are listed.
+            if (textBox_shangpin_info.Text != "")
+            {
+                dataGridView_shangpin_info.Rows.Clear();
+                // k1 is the grid row being filled. i is the catalogue position, so the "nom"
+                // column shows the item's place in the full list, not in the result.
+                int k1 = 0;
+                for (int i = 0; i < list_sp.Count; i++)
+                {
+                    if (textBox_shangpin_info.Text == list_sp[i].product_number || textBox_shangpin_info.Text == list_sp[i].product_name)
+                    {
+                        dataGridView_shangpin_info.Rows.Add(1);
+                        dataGridView_shangpin_info.Rows[k1].Cells["nom"].Value = (i + 1).ToString();
+                        dataGridView_shangpin_info.Rows[k1].Cells["product_number"].Value = list_sp[i].product_number;
+                        dataGridView_shangpin_info.Rows[k1].Cells["product_name"].Value = list_sp[i].product_name;
+                        dataGridView_shangpin_info.Rows[k1].Cells["danwei"].Value = list_sp[i].danwei;
+                        dataGridView_shangpin_info.Rows[k1].Cells["shuliang"].Value = list_sp[i].shuliang;
+                        dataGridView_shangpin_info.Rows[k1].Cells["yuanjia"].Value = list_sp[i].yuanjia;
+                        dataGridView_shangpin_info.Rows[k1].Cells["zhekou"].Value = list_sp[i].zhekou;
+                        dataGridView_shangpin_info.Rows[k1].Cells["dazhejia"].Value = list_sp[i].dazhejia;
+                        dataGridView_shangpin_info.Rows[k1].Cells["chengbenjia"].Value = list_sp[i].chengbenjia;
+                        dataGridView_shangpin_info.Rows[k1].Cells["weizhi"].Value = list_sp[i].location;
+                        k1++;
+                    }
+                }
+
+                if (dataGridView_shangpin_info.Rows.Count == 0)
+                {
+                    label_shangpin_zhuangtai.Text = "没查到任何信息！";
+                }
+
+                // This fills the edit boxes from the row at shangpin_data_row_index. If the result
+                // has fewer rows, or a cell is null, the exception is swallowed and the boxes keep
+                // their previous values.
+                try
+                {
+                    textBox_product_number.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["product_number"].Value.ToString();
+                    textBox_product_name.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["product_name"].Value.ToString();
+                    textBox_danwei.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["danwei"].Value.ToString();
+                    textBox_shuliang.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["shuliang"].Value.ToString();
+                    textBox_yuanjia.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["yuanjia"].Value.ToString();
+                    textBox_zhekou.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["zhekou"].Value.ToString();
+                    textBox_dazhejia.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["dazhejia"].Value.ToString();
+                    textBox_chengbenjia.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["chengbenjia"].Value.ToString();
+                    textBox_weizhi.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["weizhi"].Value.ToString();
+                }
+                catch
+                {
+                }
+
+                // This reapplies row colours and row numbers to the freshly filled result grid.
+                dataGridView_shangpin_info_ColumnHeaderMouseClick(null,null);
+            }
+            else
+            {
+                disp_shangpin_reflesh();
+            }
+
+            // The status colour flips on every click, so a repeated, identical message still shows
+            // a visible change.
+            if (label_shangpin_zhuangtai.ForeColor == Color.Red)
+            {
+                label_shangpin_zhuangtai.ForeColor = Color.Green;
+            }
+            else
+            {
+                label_shangpin_zhuangtai.ForeColor = Color.Red;
+            }
+        }
+        /// <summary>
+        /// Saves the edited product. The product number is the key and can't be changed here; every
+        /// other field is overwritten.
+        /// </summary>
+        private void button13_Click(object sender, EventArgs e)
+        {
+            // Location (weizhi) is the only field allowed to be empty.
+            if (textBox_product_number.Text != "" && textBox_product_name.Text != "" && textBox_danwei.Text != "" && textBox_shuliang.Text != "" && textBox_yuanjia.Text != "" && textBox_zhekou.Text != "" && textBox_dazhejia.Text != "" && textBox_chengbenjia.Text != "")
+            {
+                int k;
+                // This rejects a name already used by a different product number. The break leaves
+                // k below list_sp.Count, which blocks the save below.
+                for (k = 0; k < list_sp.Count; k++)
+                {
+                    if (textBox_product_name.Text == list_sp[k].product_name && textBox_product_number.Text != list_sp[k].product_number) { label_shangpin_zhuangtai.Text = "修改失败, 此商品名称已经存在，请更换名称，或在名称里添加些标记符号！"; break; }
+                }
+
+                if (k == list_sp.Count)
+                {
+                    int i;
+                    bool have = false;
+                    // Only the first item with this number is updated. If no item has it, have
+                    // stays false and nothing is written.
+                    for (i = 0; i < list_sp.Count; i++)
+                    {
+                        if (textBox_product_number.Text == list_sp[i].product_number)
+                        {
+                            list_sp[i].product_name = textBox_product_name.Text;
+                            list_sp[i].location = textBox_weizhi.Text;
+                            list_sp[i].danwei = textBox_danwei.Text;
+                            list_sp[i].shuliang = textBox_shuliang.Text;
+                            list_sp[i].yuanjia = textBox_yuanjia.Text;
+                            list_sp[i].zhekou = textBox_zhekou.Text;
+                            list_sp[i].dazhejia = textBox_dazhejia.Text;
+                            list_sp[i].chengbenjia = textBox_chengbenjia.Text;
+                            have = true;
+                            break;
+                        }
+                    }
+                    if (have)
+                    {
+                        string path = System.IO.Directory.GetCurrentDirectory();
+                        string path0 = path + "\\" + "shangpin" + ".ld";
+
+                        // The whole catalogue is rewritten to shangpin.ld in the current
+                        // directory. Field order is number, name, location, unit, quantity,
+                        // original price, discount, discounted price, cost, nine fields per item.
+                        List<string[]> inf = new List<string[]>();
+                        for (int ii = 0; ii < list_sp.Count; ii++)
+                        {
+                            string[] tempinfo = new string[9];
+                            tempinfo[0] = list_sp[ii].product_number;
+                            tempinfo[1] = list_sp[ii].product_name;
+                            tempinfo[2] = list_sp[ii].location;
+                            tempinfo[3] = list_sp[ii].danwei;
+                            tempinfo[4] = list_sp[ii].shuliang;
+                            tempinfo[5] = list_sp[ii].yuanjia;
+                            tempinfo[6] = list_sp[ii].zhekou;
+                            tempinfo[7] = list_sp[ii].dazhejia;
+                            tempinfo[8] = list_sp[ii].chengbenjia;
+                            inf.Add(tempinfo);
+                        }
+                        WriteInfoTofile(path0, inf);
+                        label_shangpin_zhuangtai.Text = "信息修改成功！";
+                        disp_shangpin_reflesh();
+                    }
+
+                    // The product dropdown is rebuilt even when no item matched.
+                    combox_shangpin_list();
+                }
+            }
+            else
+            {
+                label_shangpin_zhuangtai.Text = "添加失败, 有未填信息！";
+            }
+
+            if (label_shangpin_zhuangtai.ForeColor == Color.Red)
+            {
+                label_shangpin_zhuangtai.ForeColor = Color.Green;
+            }
+            else
+            {
+                label_shangpin_zhuangtai.ForeColor = Color.Red;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the product whose number is in the edit box.
+        /// </summary>
+        private void button12_Click(object sender, EventArgs e)
+        {
+            if (textBox_product_number.Text == "")
+            {
+                label_shangpin_zhuangtai.Text = "商品编号为空，先选择要删除的商品再点击删除按钮。";
+            }
+            else
+            {
+                int i;
+
+                // Only the first item with a matching number is removed.
+                for (i = 0; i < list_sp.Count; i++)
+                {
+                    if (textBox_product_number.Text == list_sp[i].product_number)
+                    {
+                        list_sp.RemoveAt(i);
+                        break;
+                    }
+                }
+
+                
+
+                // The file is rewritten and success is reported even when no item matched. It uses
+                // the same nine-field order as the save above.
+                string path = System.IO.Directory.GetCurrentDirectory();
+                string path0 = path + "\\" + "shangpin" + ".ld";
+
+                List<string[]> inf = new List<string[]>();
+                for (int ii = 0; ii < list_sp.Count; ii++)
+                {
+                    string[] tempinfo = new string[9];
+                    tempinfo[0] = list_sp[ii].product_number;
+                    tempinfo[1] = list_sp[ii].product_name;
+                    tempinfo[2] = list_sp[ii].location;
+                    tempinfo[3] = list_sp[ii].danwei;
+                    tempinfo[4] = list_sp[ii].shuliang;
+                    tempinfo[5] = list_sp[ii].yuanjia;
+                    tempinfo[6] = list_sp[ii].zhekou;
+                    tempinfo[7] = list_sp[ii].dazhejia;
+                    tempinfo[8] = list_sp[ii].chengbenjia;
+                    inf.Add(tempinfo);
+                }
+                WriteInfoTofile(path0, inf);
+                label_shangpin_zhuangtai.Text = "删除会员成功！";
+                disp_shangpin_reflesh();
+
+                combox_shangpin_list();
+            }
+
+            if (label_shangpin_zhuangtai.ForeColor == Color.Red)
+            {
+                label_shangpin_zhuangtai.ForeColor = Color.Green;
+            }
+            else
+            {
+                label_shangpin_zhuangtai.ForeColor = Color.Red;
+            }
+        }
+        #endregion
+
+        #region 会员操作
+        /// <summary>
+        /// 商品信息
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void comboBox_shuliang_TextChanged(object sender, EventArgs e)
+        {
+            // Recomputes the line total and points when the quantity changes. Total = quantity ×
+            // discounted price. Points = total ÷ points setting, shown to one decimal. Example: 3
+            // × 12.5 = 37.5, and with a setting of 10 that shows 3.8. float.Parse throws on
+            // non-numeric text, and a setting of 0 gives Infinity or NaN.
+            if (comboBox_shuliang.Text != "")
+            {
+                // This uses label_dazhejia, so a product must already be looked up before quantity
+                // edits make sense.
+                label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
+                label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
+               jiesuan();
+            }
+        }
+
+        /// <summary>
+        /// 会员信息
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            // Finds a member by exact card number, name or phone. The first match wins.
+            int i;
+            for (i = 0; i < list_hi.Count; i++)
+            {
+                if (textBox_huiyuan_info_2.Text == list_hi[i].card_number|| textBox_huiyuan_info_2.Text == list_hi[i].user_name|| textBox_huiyuan_info_2.Text == list_hi[i].tel)
+                {
+                    label_card_number.Text= list_hi[i].card_number;
+                    label_card_state.Text= list_hi[i].card_state;
+                    label_card_type.Text= list_hi[i].card_type;
+                    label_chongzhi_money.Text= list_hi[i].chongzhi_money;
+                    label_leiji_jifen.Text= list_hi[i].leiji_jifen;
+                    label_leiji_money.Text= list_hi[i].leiji_xiaofei;
+                    label_level.Text= list_hi[i].level;
+                    label_tel.Text= list_hi[i].tel;
+                    label_user_name.Text= list_hi[i].user_name;
+                    break;
+                }
+
+
+            }
+
+            
+
+            // On a match, break leaves i below Count. With an empty member list, i stays 0, so the
+            // not-found branch is skipped and "查询完成" is shown.
+            if (i != 0 && i == list_hi.Count){
+                label_card_number.Text = "";
+                label_card_state.Text = "";
+                label_card_type.Text = "";
+                label_chongzhi_money.Text = "";
+                label_leiji_jifen.Text = "";
+                label_leiji_money.Text = "";
+                label_level.Text = "";
+                label_tel.Text = "";
+                label_user_name.Text = "";
+                label_jilu_caozuo_state.Text = "无此会员信息！"; textBox_huiyuan_info_2.Focus();
+            }
+            else
+            {
+                // When the flag is set, looking up a new member also runs button25_Click.
+                if (xinhuanhui_shanchu_shangpin)
+                {
+                    button25_Click(null, null);
+                    
+                }
+
+                // Focus goes to the scan box when a scanner is in use, otherwise to the product
+                // name dropdown.
+                if (have_saomaqiang) { textBox_shangpin_info_2.Focus();} else { comboBox_shangpin_name.Focus(); }
+                label_jilu_caozuo_state.Text = "查询完成！";
+            }
+
+            if (label_jilu_caozuo_state.ForeColor == Color.Red)
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Green;
+            }
+            else
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Red;
+            }
+        }
+        /// <summary>
+        /// Serves a walk-in customer. The labels show "无卡", and sales go against a shared member
+        /// whose card number is "无卡".
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+
+            label_card_number.Text = "无卡";
+            label_card_state.Text = "无卡";
+            label_card_type.Text = "无卡";
+            label_chongzhi_money.Text = "无卡";
+            label_leiji_jifen.Text = "无卡";
+            label_leiji_money.Text = "无卡";
+            label_level.Text = "无卡";
+            label_tel.Text = "无卡";
+            label_user_name.Text = "无卡";
+            int i;
+            // The "无卡" member is added and saved only once. Later clicks find it and skip the
+            // write.
+            for (i = 0; i < list_hi.Count; i++)
+            {
+                if (list_hi[i].card_number == "无卡") { break; }
+            }
+
+            if (i == list_hi.Count)
+            {
+                huiyuan_info hi = new huiyuan_info();
+                hi.card_number = "无卡";
+                hi.user_name = "无卡";
+                hi.card_type = "无卡";
+                hi.level = "无卡";
+                hi.card_state = "无卡";
+                // Numeric fields start at "0" rather than "无卡", so later arithmetic on points and
+                // spending can parse them.
+                hi.leiji_jifen = "0";
+                hi.leiji_xiaofei = "0";
+                hi.chongzhi_money = "0";
+                hi.chusheng_riqi = dateTimePicker_chuangsheng_time.Value.ToString();
+                hi.dengji_time = dateTimePicker_dengji_time.Value.ToString();
+                hi.sex = "无卡";
+                hi.age = "无卡";
+                hi.zhengjian_type = "无卡";
+                hi.zhengjian_number = "无卡";
+                hi.work = "无卡";
+                hi.home = "无卡";
+                hi.tel = "无卡";
+                hi.email = "无卡";
+
+                list_hi.Add(hi);
+                string path = System.IO.Directory.GetCurrentDirectory();
+                string path0 = path + "\\" + "huiyuan" + ".ld";
+
+                // The member file huiyuan.ld is rewritten in full, 18 fields per member. Field
+                // order is card number, name, card type, level, state, points, total spent,
+                // top-up, birth date, registration time, sex, age, ID type, ID number, work, home,
+                // phone, email.
+                List<string[]> inf = new List<string[]>();
+                for (int ii = 0; ii < list_hi.Count; ii++)
+                {
+                    string[] tempinfo = new string[18];
+                    tempinfo[0] = list_hi[ii].card_number;
+                    tempinfo[1] = list_hi[ii].user_name;
+                    tempinfo[2] = list_hi[ii].card_type;
+                    tempinfo[3] = list_hi[ii].level;
+                    tempinfo[4] = list_hi[ii].card_state;
+                    tempinfo[5] = list_hi[ii].leiji_jifen;
+                    tempinfo[6] = list_hi[ii].leiji_xiaofei;
+                    tempinfo[7] = list_hi[ii].chongzhi_money;
+                    tempinfo[8] = list_hi[ii].chusheng_riqi;
+                    tempinfo[9] = list_hi[ii].dengji_time;
+                    tempinfo[10] = list_hi[ii].sex;
+                    tempinfo[11] = list_hi[ii].age;
+                    tempinfo[12] = list_hi[ii].zhengjian_type;
+                    tempinfo[13] = list_hi[ii].zhengjian_number;
+                    tempinfo[14] = list_hi[ii].work;
+                    tempinfo[15] = list_hi[ii].home;
+                    tempinfo[16] = list_hi[ii].tel;
+                    tempinfo[17] = list_hi[ii].email;
+                    inf.Add(tempinfo);
+                }
+                WriteInfoTofile(path0, inf);
+            }
+            if (have_saomaqiang) { textBox_shangpin_info_2.Focus(); } else { comboBox_shangpin_name.Focus(); }
+
+            if (label_jilu_caozuo_state.ForeColor == Color.Red)
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Green;
+            }
+            else
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Red;
+            }
+        }
+        /// <summary>
+        /// Clears the shown member and returns focus to the member search box.
+        /// </summary>
+        private void button3_Click(object sender, EventArgs e)
+        {
+           
+            label_card_number.Text = "";
+            label_card_state.Text = "";
+            label_card_type.Text = "";
+            label_chongzhi_money.Text = "";
+            label_leiji_jifen.Text = "";
+            label_leiji_money.Text = "";
+            label_level.Text = "";
+            label_tel.Text = "";
+            label_user_name.Text = "";
+            textBox_huiyuan_info_2.Text = "";
+            label_jilu_caozuo_state.Text = "";
+
+                textBox_huiyuan_info_2.Focus();
+
+            if (label_jilu_caozuo_state.ForeColor == Color.Red)
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Green;
+            }
+            else
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Red;
+            }
+        }
+        #endregion
+
+        #region 消费记录处理
+
+        /// <summary>
+        /// Looks up a product for the sale. In scanner mode it matches by product number; otherwise
+        /// it matches by the name chosen in the dropdown.
+        /// </summary>
+        private void button4_Click(object sender, EventArgs e)
+        {
+            //此处为查询操作
+            int i;
+            for (i = 0; i < list_sp.Count; i++)
+            {
+                if (have_saomaqiang)
+                {
+                    if (textBox_shangpin_info_2.Text == list_sp[i].product_number)
+                    {
+                        textBox_shangpin_info_2.Text = list_sp[i].product_number;
+                        comboBox_shangpin_name.Text = list_sp[i].product_name;
+                        label_danwei.Text = list_sp[i].danwei;
+                        // Setting the quantity to "1" can fire comboBox_shuliang_TextChanged,
+                        // which recomputes the total and runs jiesuan.
+                        comboBox_shuliang.Text = "1";
+                        label_yuanjia.Text = list_sp[i].yuanjia;
+                        label_zhekou.Text = list_sp[i].zhekou;
+                        label_dazhejia.Text = list_sp[i].dazhejia;
+                        // The total is computed before the points and again after, with the same
+                        // operands, so both give the same value.
+                        label_heji.Text = (float.Parse(label_dazhejia.Text) * float.Parse(comboBox_shuliang.Text)).ToString();
+                        label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
+                        // The sale time is stamped at lookup, not when the line is added to the
+                        // list.
+                        label_xiaofei_time.Text = DateTime.Now.ToString();
+                        label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
+                        break;
+                    }
+                }
+                else
+                {
+                    if (comboBox_shangpin_name.Text == list_sp[i].product_name)
+                    {
+                        textBox_shangpin_info_2.Text = list_sp[i].product_number;
+                        comboBox_shangpin_name.Text = list_sp[i].product_name;
+                        label_danwei.Text = list_sp[i].danwei;
+                        comboBox_shuliang.Text = "1";
+                        label_yuanjia.Text = list_sp[i].yuanjia;
+                        label_zhekou.Text = list_sp[i].zhekou;
+                        label_dazhejia.Text = list_sp[i].dazhejia;
+                        label_heji.Text = (float.Parse(label_dazhejia.Text) * float.Parse(comboBox_shuliang.Text)).ToString();
+                        label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
+                        label_xiaofei_time.Text = DateTime.Now.ToString();
+                        label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
+                        break;
+                    }
+                }
+               
+            }
+
+            // If the loop ran to the end, nothing matched.
+            if (i == list_sp.Count)
+            {
+                label_jilu_caozuo_state.Text = "无此商品！";
+                if (have_saomaqiang) { textBox_shangpin_info_2.Focus(); } else { comboBox_shangpin_name.Focus(); }
+            }
+            else
+            {
+                // With auto-add checked in scanner mode, the first successful scan only sets
+                // saoma_to_chaxun. Every later scan adds the item straight to the list through
+                // button5_Click.
+                if (checkBox3.Checked && have_saomaqiang)
+                {
+                    if (saoma_to_chaxun)
+                    {
+                        button5_Click(null, null);
+                    }
+                    else
+                    {
+                        saoma_to_chaxun = true;
+                    }
+                }
+            }
+
+            if (label_jilu_caozuo_state.ForeColor == Color.Red)
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Green;
+            }
+            else
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Red;
+            }
+        }
+
+
+
+        /// <summary>
+        /// 初始化dataGridView_jilu_info
+        /// </summary>
+        public void dataGridView_jilu_info_init()
+        {
+            // Column names are the keys used by button5_Click and the styling code. A column
+            // renamed here must be renamed there too.
+            dataGridView_jilu_info.Columns.Add("nom", "序号"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 60; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "nom";
+            dataGridView_jilu_info.Columns.Add("product_number", "商品编号"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 150; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "product_number";
+            dataGridView_jilu_info.Columns.Add("product_name", "商品名称"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 150; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "product_name";
+            dataGridView_jilu_info.Columns.Add("danwei", "单位"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 80; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "danwei";
+            dataGridView_jilu_info.Columns.Add("shuliang", "数量"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 80; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "shuliang";
+            dataGridView_jilu_info.Columns.Add("yuanjia", "原价"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 80; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "yuanjia";
+            dataGridView_jilu_info.Columns.Add("zhekou", "折扣"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 80; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "zhekou";
+            dataGridView_jilu_info.Columns.Add("dazhejia", "打折价"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 80; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "dazhejia";
+            dataGridView_jilu_info.Columns.Add("heji", "合计"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 80; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "heji";
+            dataGridView_jilu_info.Columns.Add("huozeng_jifen", "获赠积分"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 80; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "huozeng_jifen";
+            dataGridView_jilu_info.Columns.Add("xiaofei_time", "消费时间"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 200; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "xiaofei_time";
+            dataGridView_jilu_info.Columns.Add("fuwuyuan", "服务员"); dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].Width = 80; dataGridView_jilu_info.Columns[dataGridView_jilu_info.Columns.Count - 1].DataPropertyName = "fuwuyuan";
+
+
+
+            //设置dataGridView_jilu_info的表格颜色
+            #region 
+            dataGridView_jilu_info_ColumnHeaderMouseClick(null, null);
+            #endregion
+        }
+        #endregion
+
+        private void groupBox1_Enter(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// 设置dataGridView_jilu_info_info的表格颜色
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dataGridView_jilu_info_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+
+            #region 
+            //变成非颜色
+            for (int i = 0; i < dataGridView_jilu_info.Rows.Count; i++)
+            {
+                for (int ii = 0; ii < dataGridView_jilu_info.Columns.Count; ii++)
+                {
+                    dataGridView_jilu_info.Rows[i].Cells[ii].Style.BackColor = Color.White;
+                }
+
+            }
+
+            //奇数的设置为灰色
+            for (int i = 0; i < dataGridView_jilu_info.Rows.Count; i += 2)
+            {
+                for (int ii = 0; ii < dataGridView_jilu_info.Columns.Count; ii++)
+                {
+                    dataGridView_jilu_info.Rows[i].Cells[ii].Style.BackColor = Color.Gainsboro;
+                }
+            }
+
+            //设置表格属性
+            for (int i = 0; i < dataGridView_jilu_info.Rows.Count; i++)
+            {
+                dataGridView_jilu_info.Rows[i].Height = 20;
+            }
+            dataGridView_jilu_info.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+
+            for (int i = 0; i < dataGridView_jilu_info.Columns.Count; i++)
+            {
+                dataGridView_jilu_info.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            }
+
+            dataGridView_jilu_info.EnableHeadersVisualStyles = false;
+            dataGridView_jilu_info.BackgroundColor = System.Drawing.Color.White;
+            dataGridView_jilu_info.ColumnHeadersDefaultCellStyle.BackColor = System.Drawing.Color.LightSteelBlue;
+            dataGridView_jilu_info.RowHeadersDefaultCellStyle.BackColor = System.Drawing.Color.LightSteelBlue;
+
+            // Header resizing is enabled so ColumnHeadersHeight can take the value 20, then
+            // disabled so the user can't change it.
+            dataGridView_jilu_info.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+            dataGridView_jilu_info.ColumnHeadersHeight = 20;
+            dataGridView_jilu_info.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;//头文本居中
+            dataGridView_jilu_info.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+
+            dataGridView_jilu_info.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.EnableResizing;
+            dataGridView_jilu_info.RowHeadersWidth = 20;
+
+            // The rows are renumbered last, so the numbering stays continuous after a deletion.
+            dataGridView_jilu_info_paixu();
+
+            #endregion
+        }
+
+        /// <summary>
+        /// 序号排序
+        /// </summary>
+        private void dataGridView_jilu_info_paixu()
+        {
+            for (int i = 0; i < dataGridView_jilu_info.Rows.Count; i++)
+            {
+                dataGridView_jilu_info.Rows[i].Cells["nom"].Value = (i + 1).ToString();
+            }
+        }
+
+
+
+
+
+        /// <summary>
+        /// 添加商品
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void button5_Click(object sender, EventArgs e)
+        {
+            if (label_danwei.Text != "")
+            {
+                // The total and points are recomputed from the current quantity, because the
+                // quantity may have changed since the lookup.
+                label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
+                label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
+                
+                // If number, name or quantity is empty, no row is added, but jiesuan and the
+                // restyling still run.
+                if (textBox_shangpin_info_2.Text != "" && comboBox_shangpin_name.Text != "" && comboBox_shuliang.Text != "")
+                {
+                    dataGridView_jilu_info.Rows.Add(1);
+                    int i = dataGridView_jilu_info.Rows.Count - 1;
+                    // This temporary number equals the new row count. The styling call below
+                    // renumbers all rows anyway.
+                    dataGridView_jilu_info.Rows[i].Cells["nom"].Value = dataGridView_jilu_info.Rows.Count.ToString();
+                    dataGridView_jilu_info.Rows[i].Cells["product_number"].Value = textBox_shangpin_info_2.Text;
+                    dataGridView_jilu_info.Rows[i].Cells["product_name"].Value = comboBox_shangpin_name.Text;
+                    dataGridView_jilu_info.Rows[i].Cells["danwei"].Value = label_danwei.Text;
+                    dataGridView_jilu_info.Rows[i].Cells["shuliang"].Value = comboBox_shuliang.Text;
+                    dataGridView_jilu_info.Rows[i].Cells["yuanjia"].Value = label_yuanjia.Text;
+                    dataGridView_jilu_info.Rows[i].Cells["zhekou"].Value = label_zhekou.Text;
+                    dataGridView_jilu_info.Rows[i].Cells["dazhejia"].Value = label_dazhejia.Text;
+                    dataGridView_jilu_info.Rows[i].Cells["heji"].Value = label_heji.Text;
+                    dataGridView_jilu_info.Rows[i].Cells["huozeng_jifen"].Value = label_huozeng_jifen.Text;
+                   dataGridView_jilu_info.Rows[i].Cells["xiaofei_time"].Value = label_xiaofei_time.Text;
+                    dataGridView_jilu_info.Rows[i].Cells["fuwuyuan"].Value = comboBox_fuwuyuan.Text;
+                }
+
+                // jiesuan runs after the row is added, so the totals include it.
+                jiesuan();
+                dataGridView_jilu_info_ColumnHeaderMouseClick(null, null);
+                // Focus briefly moves to the quantity box and then ends on the scan box or the
+                // name dropdown, ready for the next item.
+                if (have_saomaqiang) { comboBox_shuliang.Focus();textBox_shangpin_info_2.Focus(); } else { comboBox_shuliang.Focus(); comboBox_shangpin_name.Focus(); }
+            }
+            else 
+            {
+                label_jilu_caozuo_state.Text = "添加商品前先查找到商品！";
+            }
+
+            if (label_jilu_caozuo_state.ForeColor == Color.Red)
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Green;
+            }
+            else
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Red;
+            }
+        }
+        /// <summary>
+        /// Removes the selected line from the sales list and recalculates the totals.
+        /// </summary>
+        private void button6_Click(object sender, EventArgs e)
+        {
+            if (dataGridView_jilu_info.Rows.Count != 0) //防止删除不存的。
+            {
+
+                // This parses the quantity and discounted price shown for the last lookup, so it
+                // throws if those aren't numbers.
+                label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
+                label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
+                if (dataGridView_jilu_info.Rows.Count > 0)
+                {
+                    // This removes the grid's current row, not a row chosen by number. The styling
+                    // call then renumbers the rest.
+                    dataGridView_jilu_info.Rows.RemoveAt(dataGridView_jilu_info.CurrentRow.Index);  //删除当前行 
+                    dataGridView_jilu_info_ColumnHeaderMouseClick(null, null);
+                    jiesuan();
+                }
+            }
+
+            if (label_jilu_caozuo_state.ForeColor == Color.Red)
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Green;
+            }
+            else
+            {
+                label_jilu_caozuo_state.ForeColor = Color.Red;
+            }
+        }
+    }
+}
