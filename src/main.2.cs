@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
@@ -191,7 +192,7 @@ namespace 机房监控
                 this.dataGridView_chaxun_yuangong_kaoqin.Rows.Add(1);
                 this.dataGridView_chaxun_yuangong_kaoqin.Rows[i].Cells["nom"].Value = (i+1).ToString();
                 this.dataGridView_chaxun_yuangong_kaoqin.Rows[i].Cells["yuangong_gonghao"].Value = list_yg[i].yuangong_number;
-                this.dataGridView_chaxun_yuangong_kaoqin.Rows[i].Cells["yuangong_xingming"].Value = list_yg[i].yuangong_number;
+                this.dataGridView_chaxun_yuangong_kaoqin.Rows[i].Cells["yuangong_xingming"].Value = list_yg[i].yuangong_name;
                 this.dataGridView_chaxun_yuangong_kaoqin.Rows[i].Cells["yuefen"].Value = list_yg[i].yuangong_number;
                 this.dataGridView_chaxun_yuangong_kaoqin.Rows[i].Cells["shangban_tianshu_heji"].Value = list_yg[i].yuangong_number;
 
@@ -246,6 +247,21 @@ namespace 机房监控
 
         private void main_Shown(object sender, EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// 员工考勤表格，以及服务员、查询页的员工姓名下拉框，从 list_yg 重新填写
+        /// </summary>
+        public void disp_yuangong_reflesh()
+        {
+            dataGridView_chaxun_yuangong_kaoqin_add();
+            comboBox_fuwuyuan.Items.Clear();
+            comboBox_chaxun_yuangong_name.Items.Clear();
+            for (int i = 0; i < list_yg.Count; i++)
+            {
+                comboBox_fuwuyuan.Items.Add(list_yg[i].yuangong_name);
+                comboBox_chaxun_yuangong_name.Items.Add(list_yg[i].yuangong_name);
+            }
         }
         #endregion
 
@@ -334,6 +350,28 @@ namespace 机房监控
             // radioButton2; with the two as a pair, one is true exactly when the other is false.
             have_saomaqiang = radioButton2.Checked;
             shezhi_save(have);
+        }
+
+        /// <summary>
+        /// have 为 true 时把 list_sz 整个写回 shezhi.ld，每个设置两个字段：名称、值
+        /// </summary>
+        private void shezhi_save(bool have)
+        {
+            if (have)
+            {
+                string path = System.IO.Directory.GetCurrentDirectory();
+                string path0 = path + "\\" + "shezhi" + ".ld";
+
+                List<string[]> inf = new List<string[]>();
+                for (int ii = 0; ii < list_sz.Count; ii++)
+                {
+                    string[] tempinfo = new string[2];
+                    tempinfo[0] = list_sz[ii].shezhi_name;
+                    tempinfo[1] = list_sz[ii].shezhi_value;
+                    inf.Add(tempinfo);
+                }
+                WriteInfoTofile(path0, inf);
+            }
         }
         #endregion
         #region "textBox_shangpin_info_2 扫码枪to1 回车to2"
@@ -591,7 +629,75 @@ namespace 机房监控
         {
             write_shangcidakairiqi();
         }
+
+        /// <summary>
+        /// 把现在记为上次打开日期，查找或添加的方法和设置页一样
+        /// </summary>
+        private void write_shangcidakairiqi()
+        {
+            int z = 0; bool have = false;
+            while (z < list_sz.Count)
+            {
+                if (list_sz[z].shezhi_name == "上次打开日期")
+                {
+                    list_sz[z].shezhi_value = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                    have = true;
+                    break;
+                }
+                z++;
+            }
+            if (z == list_sz.Count)
+            {
+                shezhi_info info = new shezhi_info();
+                info.shezhi_name = "上次打开日期";
+                info.shezhi_value = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                list_sz.Add(info);
+                have = true;
+            }
+            shezhi_save(have);
+        }
         #endregion        
+
+        #region 加密狗、试用期、注册
+        /// <summary>
+        /// 插着加密狗就不再检查。否则看首次使用日期（第一次启动时记下）和上次打开日期，都在 list_sz / shezhi.ld 里：
+        /// 过了 30 天试用期、系统时间早于这两个日期、或者日期读不出来，就显示机器码，提示发来注册，关闭程序。
+        /// </summary>
+        private void diaoyong_jiamigou_shiyongqi_zuce()
+        {
+            if (jiamigou.you_jiamigou())
+            {
+                return;
+            }
+
+            DateTime now = DateTime.Now;
+            string shouci_shiyong = null, shangci_dakai = null;
+            for (int z = 0; z < list_sz.Count; z++)
+            {
+                if (list_sz[z].shezhi_name == "首次使用日期") { shouci_shiyong = list_sz[z].shezhi_value; }
+                if (list_sz[z].shezhi_name == "上次打开日期") { shangci_dakai = list_sz[z].shezhi_value; }
+            }
+            if (shouci_shiyong == null)
+            {
+                shezhi_info info = new shezhi_info();
+                info.shezhi_name = "首次使用日期";
+                info.shezhi_value = shouci_shiyong = now.ToString("yyyy-MM-dd HH:mm:ss");
+                list_sz.Add(info);
+                shezhi_save(true);
+            }
+
+            DateTime shouci, shangci = now;
+            if (!DateTime.TryParse(shouci_shiyong, out shouci) || (shangci_dakai != null && !DateTime.TryParse(shangci_dakai, out shangci))
+                || now < shouci || now < shangci || (now - shouci).TotalDays > 30)
+            {
+                textBox_jiqima.Text = read_jiqima2();
+                MessageBox.Show("试用期已过，请把机器码 " + textBox_jiqima.Text + " 发给我们注册！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                // 调回去的系统时间不记为上次打开日期
+                this.FormClosing -= main_FormClosing;
+                this.Close();
+            }
+        }
+        #endregion
 
         #region 反折价 套？
         /// <summary>

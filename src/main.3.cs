@@ -145,5 +145,13 @@ namespace 机房监控
         public static List<yuangong_info> list_yg = new List<yuangong_info>();
         public static List<shangpin_info> list_sp = new List<shangpin_info>();
         public static List<huiyuan_info> list_hi = new List<huiyuan_info>();
+
+        //扫码枪、删除商品的设置，由设置页的控件事件赋值
+        bool have_saomaqiang = false;
+        bool saoma_to_chaxun = false;
+        bool xinhuanhui_shanchu_shangpin = false;
+        bool jiesuan_shanchu_shangpin = false;
+        //商品表格里选中的行
+        int shangpin_data_row_index = 0;
     }
 }

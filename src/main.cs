@@ -11,6 +11,120 @@ namespace 机房监控
 {
     public partial class main : Form
     {
+        #region 初始化
+        public main()
+        {
+            InitializeComponent();
+
+            // 读入四个数据文件，替换静态集合里原有的内容；字段顺序和保存时一样
+            string path = System.IO.Directory.GetCurrentDirectory();
+            list_sp.Clear();
+            foreach (string[] tempinfo in ReadInfoFromfile(path + "\\" + "shangpin" + ".ld"))
+            {
+                shangpin_info sp = new shangpin_info();
+                sp.product_number = tempinfo[0];
+                sp.product_name = tempinfo[1];
+                sp.location = tempinfo[2];
+                sp.danwei = tempinfo[3];
+                sp.shuliang = tempinfo[4];
+                sp.yuanjia = tempinfo[5];
+                sp.zhekou = tempinfo[6];
+                sp.dazhejia = tempinfo[7];
+                sp.chengbenjia = tempinfo[8];
+                list_sp.Add(sp);
+            }
+            list_hi.Clear();
+            foreach (string[] tempinfo in ReadInfoFromfile(path + "\\" + "huiyuan" + ".ld"))
+            {
+                huiyuan_info hi = new huiyuan_info();
+                hi.card_number = tempinfo[0];
+                hi.user_name = tempinfo[1];
+                hi.card_type = tempinfo[2];
+                hi.level = tempinfo[3];
+                hi.card_state = tempinfo[4];
+                hi.leiji_jifen = tempinfo[5];
+                hi.leiji_xiaofei = tempinfo[6];
+                hi.chongzhi_money = tempinfo[7];
+                hi.chusheng_riqi = tempinfo[8];
+                hi.dengji_time = tempinfo[9];
+                hi.sex = tempinfo[10];
+                hi.age = tempinfo[11];
+                hi.zhengjian_type = tempinfo[12];
+                hi.zhengjian_number = tempinfo[13];
+                hi.work = tempinfo[14];
+                hi.home = tempinfo[15];
+                hi.tel = tempinfo[16];
+                hi.email = tempinfo[17];
+                list_hi.Add(hi);
+            }
+            list_yg.Clear();
+            foreach (string[] tempinfo in ReadInfoFromfile(path + "\\" + "yuangong" + ".ld"))
+            {
+                yuangong_info yg = new yuangong_info();
+                yg.yuangong_number = tempinfo[0];
+                yg.yuangong_name = tempinfo[1];
+                yg.yuangong_sex = tempinfo[2];
+                yg.yuangong_tel = tempinfo[3];
+                list_yg.Add(yg);
+            }
+            list_sz.Clear();
+            foreach (string[] tempinfo in ReadInfoFromfile(path + "\\" + "shezhi" + ".ld"))
+            {
+                shezhi_info sz = new shezhi_info();
+                sz.shezhi_name = tempinfo[0];
+                sz.shezhi_value = tempinfo[1];
+                list_sz.Add(sz);
+            }
+
+            // 保存的设置放到设置页上，控件的 CheckedChanged 事件再给对应的变量赋值
+            for (int z = 0; z < list_sz.Count; z++)
+            {
+                if (list_sz[z].shezhi_name == "扫码枪设置") { radioButton2.Checked = list_sz[z].shezhi_value == "False"; }
+                if (list_sz[z].shezhi_name == "结算删除商品") { checkBox1.Checked = list_sz[z].shezhi_value == "True"; }
+                if (list_sz[z].shezhi_name == "新会员删除商品") { checkBox2.Checked = list_sz[z].shezhi_value == "True"; }
+                if (list_sz[z].shezhi_name == "跳过修改数量") { checkBox3.Checked = list_sz[z].shezhi_value == "True"; }
+            }
+
+            dataGridView_jilu_info_init();
+            dataGridView_chaxun_yuangong_kaoqin_init();
+            dataGridView_shangpin_info_init();
+            dataGridView_huiyuan_info_init();
+            combox_shangpin_list();
+            disp_shangpin_reflesh();
+            disp_huiyuan_reflesh();
+            disp_yuangong_reflesh();
+        }
+
+        /// <summary>
+        /// 读数据文件：一行一条记录，字段之间用制表符隔开，UTF-8；文件不存在时没有记录
+        /// </summary>
+        public List<string[]> ReadInfoFromfile(string path)
+        {
+            List<string[]> inf = new List<string[]>();
+            if (File.Exists(path))
+            {
+                foreach (string line in File.ReadAllLines(path, System.Text.Encoding.UTF8))
+                {
+                    if (line != "") { inf.Add(line.Split('\t')); }
+                }
+            }
+            return inf;
+        }
+
+        /// <summary>
+        /// 写数据文件，格式和 ReadInfoFromfile 读的一样
+        /// </summary>
+        public void WriteInfoTofile(string path, List<string[]> inf)
+        {
+            List<string> lines = new List<string>();
+            for (int i = 0; i < inf.Count; i++)
+            {
+                lines.Add(string.Join("\t", inf[i]));
+            }
+            File.WriteAllLines(path, lines);
+        }
+        #endregion
+
         #region 商品操作
         /// <summary>
         /// 商品集合的显示和操作
@@ -234,6 +348,110 @@ namespace 机房监控
             else
             {
                 label_shangpin_zhuangtai.ForeColor = Color.Red;
+            }
+        }
+
+        /// <summary>
+        /// 初始化dataGridView_shangpin_info，列名就是 button15_Click 填写的那些
+        /// </summary>
+        public void dataGridView_shangpin_info_init()
+        {
+            dataGridView_shangpin_info.Columns.Add("nom", "序号"); dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].Width = 60; dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].DataPropertyName = "nom";
+            dataGridView_shangpin_info.Columns.Add("product_number", "商品编号"); dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].Width = 150; dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].DataPropertyName = "product_number";
+            dataGridView_shangpin_info.Columns.Add("product_name", "商品名称"); dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].Width = 150; dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].DataPropertyName = "product_name";
+            dataGridView_shangpin_info.Columns.Add("danwei", "单位"); dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].Width = 80; dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].DataPropertyName = "danwei";
+            dataGridView_shangpin_info.Columns.Add("shuliang", "数量"); dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].Width = 80; dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].DataPropertyName = "shuliang";
+            dataGridView_shangpin_info.Columns.Add("yuanjia", "原价"); dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].Width = 80; dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].DataPropertyName = "yuanjia";
+            dataGridView_shangpin_info.Columns.Add("zhekou", "折扣"); dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].Width = 80; dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].DataPropertyName = "zhekou";
+            dataGridView_shangpin_info.Columns.Add("dazhejia", "打折价"); dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].Width = 80; dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].DataPropertyName = "dazhejia";
+            dataGridView_shangpin_info.Columns.Add("chengbenjia", "成本价"); dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].Width = 80; dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].DataPropertyName = "chengbenjia";
+            dataGridView_shangpin_info.Columns.Add("weizhi", "位置"); dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].Width = 150; dataGridView_shangpin_info.Columns[dataGridView_shangpin_info.Columns.Count - 1].DataPropertyName = "weizhi";
+
+            dataGridView_shangpin_info_ColumnHeaderMouseClick(null, null);
+        }
+
+        /// <summary>
+        /// 显示全部商品，"nom" 是商品在目录里的位置
+        /// </summary>
+        public void disp_shangpin_reflesh()
+        {
+            dataGridView_shangpin_info.Rows.Clear();
+            for (int i = 0; i < list_sp.Count; i++)
+            {
+                dataGridView_shangpin_info.Rows.Add(1);
+                dataGridView_shangpin_info.Rows[i].Cells["nom"].Value = (i + 1).ToString();
+                dataGridView_shangpin_info.Rows[i].Cells["product_number"].Value = list_sp[i].product_number;
+                dataGridView_shangpin_info.Rows[i].Cells["product_name"].Value = list_sp[i].product_name;
+                dataGridView_shangpin_info.Rows[i].Cells["danwei"].Value = list_sp[i].danwei;
+                dataGridView_shangpin_info.Rows[i].Cells["shuliang"].Value = list_sp[i].shuliang;
+                dataGridView_shangpin_info.Rows[i].Cells["yuanjia"].Value = list_sp[i].yuanjia;
+                dataGridView_shangpin_info.Rows[i].Cells["zhekou"].Value = list_sp[i].zhekou;
+                dataGridView_shangpin_info.Rows[i].Cells["dazhejia"].Value = list_sp[i].dazhejia;
+                dataGridView_shangpin_info.Rows[i].Cells["chengbenjia"].Value = list_sp[i].chengbenjia;
+                dataGridView_shangpin_info.Rows[i].Cells["weizhi"].Value = list_sp[i].location;
+            }
+            dataGridView_shangpin_info_ColumnHeaderMouseClick(null, null);
+        }
+
+        /// <summary>
+        /// 设置dataGridView_shangpin_info的表格颜色，和消费记录表格一样；"nom" 不重新编号
+        /// </summary>
+        private void dataGridView_shangpin_info_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            for (int i = 0; i < dataGridView_shangpin_info.Rows.Count; i++)
+            {
+                for (int ii = 0; ii < dataGridView_shangpin_info.Columns.Count; ii++)
+                {
+                    dataGridView_shangpin_info.Rows[i].Cells[ii].Style.BackColor = i % 2 == 0 ? Color.Gainsboro : Color.White;
+                }
+                dataGridView_shangpin_info.Rows[i].Height = 20;
+            }
+            for (int i = 0; i < dataGridView_shangpin_info.Columns.Count; i++)
+            {
+                dataGridView_shangpin_info.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            }
+
+            dataGridView_shangpin_info.EnableHeadersVisualStyles = false;
+            dataGridView_shangpin_info.BackgroundColor = System.Drawing.Color.White;
+            dataGridView_shangpin_info.ColumnHeadersDefaultCellStyle.BackColor = System.Drawing.Color.LightSteelBlue;
+            dataGridView_shangpin_info.RowHeadersDefaultCellStyle.BackColor = System.Drawing.Color.LightSteelBlue;
+            dataGridView_shangpin_info.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+            dataGridView_shangpin_info.ColumnHeadersHeight = 20;
+            dataGridView_shangpin_info.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;//头文本居中
+            dataGridView_shangpin_info.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            dataGridView_shangpin_info.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.EnableResizing;
+            dataGridView_shangpin_info.RowHeadersWidth = 20;
+        }
+
+        /// <summary>
+        /// 点击商品表格的一行，把这一行放到修改框里
+        /// </summary>
+        private void dataGridView_shangpin_info_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) { return; } //点的是表头
+            shangpin_data_row_index = e.RowIndex;
+            textBox_product_number.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["product_number"].Value.ToString();
+            textBox_product_name.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["product_name"].Value.ToString();
+            textBox_danwei.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["danwei"].Value.ToString();
+            textBox_shuliang.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["shuliang"].Value.ToString();
+            textBox_yuanjia.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["yuanjia"].Value.ToString();
+            textBox_zhekou.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["zhekou"].Value.ToString();
+            textBox_dazhejia.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["dazhejia"].Value.ToString();
+            textBox_chengbenjia.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["chengbenjia"].Value.ToString();
+            textBox_weizhi.Text = dataGridView_shangpin_info.Rows[shangpin_data_row_index].Cells["weizhi"].Value.ToString();
+        }
+
+        /// <summary>
+        /// 商品名称下拉框（消费页、查询页）重新从 list_sp 填写
+        /// </summary>
+        public void combox_shangpin_list()
+        {
+            comboBox_shangpin_name.Items.Clear();
+            comboBox_chaxun_shangpin_mingcheng.Items.Clear();
+            for (int i = 0; i < list_sp.Count; i++)
+            {
+                comboBox_shangpin_name.Items.Add(list_sp[i].product_name);
+                comboBox_chaxun_shangpin_mingcheng.Items.Add(list_sp[i].product_name);
             }
         }
         #endregion
@@ -571,6 +789,19 @@ namespace 机房监控
             #region 
             dataGridView_jilu_info_ColumnHeaderMouseClick(null, null);
             #endregion
+        }
+
+        /// <summary>
+        /// 应付款 = 消费列表里各行 "heji" 之和
+        /// </summary>
+        public void jiesuan()
+        {
+            float yingfukuan = 0;
+            for (int i = 0; i < dataGridView_jilu_info.Rows.Count; i++)
+            {
+                yingfukuan += float.Parse(dataGridView_jilu_info.Rows[i].Cells["heji"].Value.ToString());
+            }
+            textBox_yingfukuan.Text = yingfukuan.ToString();
         }
         #endregion
 
