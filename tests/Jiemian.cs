@@ -48,6 +48,14 @@ static class Jiemian
     public static T F<T>(object o, string name) =>
         (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
+    /// <summary>Turns to a page: 0 消费, 1 查询, 2 会员, 3 员工, 4 商品, 5 设置.</summary>
+    public static main Page(main m, int page)
+    {
+        F<TabControl>(m, "tabControl1").SelectedIndex = page;
+        Application.DoEvents();
+        return m;
+    }
+
     public static string Text(object o, string name) => F<Control>(o, name).Text;
     public static void Set(object o, string name, string text) => F<Control>(o, name).Text = text;
     public static void Click(object o, string button) => F<Button>(o, button).PerformClick();
