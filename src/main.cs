@@ -468,10 +468,10 @@ namespace 机房监控
             // discounted price. Points = total ÷ points setting, shown to one decimal. Example: 3
             // × 12.5 = 37.5, and with a setting of 10 that shows 3.8. float.Parse throws on
             // non-numeric text, and a setting of 0 gives Infinity or NaN.
-            if (comboBox_shuliang.Text != "")
+            if (comboBox_shuliang.Text != "" && label_dazhejia.Text != "")
             {
-                // This uses label_dazhejia, so a product must already be looked up before quantity
-                // edits make sense.
+                // This uses label_dazhejia, so nothing is computed until a product is looked up;
+                // picking a product or 清空 can set the quantity while 打折价 is still empty.
                 label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
                 label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
                jiesuan();
