@@ -466,9 +466,9 @@ namespace 机房监控
         {
             // Recomputes the line total and points when the quantity changes. Total = quantity ×
             // discounted price. Points = total ÷ points setting, shown to one decimal. Example: 3
-            // × 12.5 = 37.5, and with a setting of 10 that shows 3.8. float.Parse throws on
-            // non-numeric text, and a setting of 0 gives Infinity or NaN.
-            if (comboBox_shuliang.Text != "" && label_dazhejia.Text != "")
+            // × 12.5 = 37.5, and with a setting of 10 that shows 3.8. Nothing is computed while
+            // the quantity is empty or not a number; a setting of 0 gives Infinity or NaN.
+            if (float.TryParse(comboBox_shuliang.Text, out _) && label_dazhejia.Text != "")
             {
                 // This uses label_dazhejia, so nothing is computed until a product is looked up;
                 // picking a product or 清空 can set the quantity while 打折价 is still empty.
@@ -508,9 +508,8 @@ namespace 机房监控
 
             
 
-            // On a match, break leaves i below Count. With an empty member list, i stays 0, so the
-            // not-found branch is skipped and "查询完成" is shown.
-            if (i != 0 && i == list_hi.Count){
+            // On a match, break leaves i below Count; an empty member list finds nothing too.
+            if (i == list_hi.Count){
                 label_card_number.Text = "";
                 label_card_state.Text = "";
                 label_card_type.Text = "";
@@ -897,12 +896,15 @@ namespace 机房监控
             {
                 // The total and points are recomputed from the current quantity, because the
                 // quantity may have changed since the lookup.
-                label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
-                label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
+                if (float.TryParse(comboBox_shuliang.Text, out _))
+                {
+                    label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
+                    label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
+                }
                 
-                // If number, name or quantity is empty, no row is added, but jiesuan and the
-                // restyling still run.
-                if (textBox_shangpin_info_2.Text != "" && comboBox_shangpin_name.Text != "" && comboBox_shuliang.Text != "")
+                // If number or name is empty, or the quantity isn't a number, no row is added, but
+                // jiesuan and the restyling still run.
+                if (textBox_shangpin_info_2.Text != "" && comboBox_shangpin_name.Text != "" && float.TryParse(comboBox_shuliang.Text, out _))
                 {
                     dataGridView_jilu_info.Rows.Add(1);
                     int i = dataGridView_jilu_info.Rows.Count - 1;
@@ -951,10 +953,13 @@ namespace 机房监控
             if (dataGridView_jilu_info.Rows.Count != 0) //防止删除不存的。
             {
 
-                // This parses the quantity and discounted price shown for the last lookup, so it
-                // throws if those aren't numbers.
-                label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
-                label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
+                // This recomputes from the quantity and discounted price shown for the last lookup,
+                // and is skipped while the quantity isn't a number.
+                if (float.TryParse(comboBox_shuliang.Text, out _))
+                {
+                    label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
+                    label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
+                }
                 if (dataGridView_jilu_info.Rows.Count > 0)
                 {
                     // This removes the grid's current row, not a row chosen by number. The styling

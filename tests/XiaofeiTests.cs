@@ -72,6 +72,11 @@ public class XiaofeiTests
             Assert.Equal(new[] { "1", "A01", "可乐", "3", "37.5", "3.8", "李四" },
                 new[] { "nom", "product_number", "product_name", "shuliang", "heji", "huozeng_jifen", "fuwuyuan" }.Select(c => Cell(m, Grid, 0, c)));
             var grid = F<DataGridView>(m, Grid);
+            Set(m, "comboBox_shuliang", "x");
+            Click(m, "button5");
+            Set(m, "comboBox_shuliang", "");
+            Click(m, "button5");
+            Assert.Equal(2, grid.Rows.Count);
             Click(m, "button6");
             Assert.Equal("面包", Cell(m, Grid, 0, "product_name"));
             Assert.Equal("1", Cell(m, Grid, 0, "nom"));
