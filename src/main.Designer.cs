@@ -38,17 +38,17 @@ namespace 机房监控
         //界面状态有关的处理
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int selcet_index = tabControl1.SelectedIndex;
+            int select_index = tabControl1.SelectedIndex;
 
-            if (selcet_index == 2)
+            if (select_index == 2)
             {
                 disp_huiyuan_reflesh();
             }
-            else if (selcet_index == 3)
+            else if (select_index == 3)
             {
                 disp_yuangong_reflesh();
             }
-            else if (selcet_index == 4)
+            else if (select_index == 4)
             { 
                 disp_shangpin_reflesh();
             }
@@ -164,7 +164,7 @@ namespace 机房监控
                     textBox_leiji_jifen.Text = list_hi[i].leiji_jifen;
                     textBox_leiji_xiaofei.Text = list_hi[i].leiji_xiaofei;
                     DateTime riqi;
-                    if (DateTime.TryParse(list_hi[i].chusheng_riqi, out riqi)) { dateTimePicker_chuangsheng_time.Value = riqi; }
+                    if (DateTime.TryParse(list_hi[i].chusheng_riqi, out riqi)) { dateTimePicker_chusheng_riqi.Value = riqi; }
                     if (DateTime.TryParse(list_hi[i].dengji_time, out riqi)) { dateTimePicker_dengji_time.Value = riqi; }
                     break;
                 }
@@ -187,7 +187,7 @@ namespace 机房监控
                         list_hi[i].chongzhi_money = textBox_chongzhi_money.Text;
                         list_hi[i].leiji_jifen = textBox_leiji_jifen.Text;
                         list_hi[i].leiji_xiaofei = textBox_leiji_xiaofei.Text;
-                        list_hi[i].chusheng_riqi = dateTimePicker_chuangsheng_time.Value.ToString();
+                        list_hi[i].chusheng_riqi = dateTimePicker_chusheng_riqi.Value.ToString();
                         list_hi[i].dengji_time = dateTimePicker_dengji_time.Value.ToString();
                         have = true;
                         break;
@@ -379,7 +379,7 @@ namespace 机房监控
             this.label32 = new Label();
             this.textBox_leiji_xiaofei = new TextBox();
             this.label33 = new Label();
-            this.dateTimePicker_chuangsheng_time = new DateTimePicker();
+            this.dateTimePicker_chusheng_riqi = new DateTimePicker();
             this.label34 = new Label();
             this.dateTimePicker_dengji_time = new DateTimePicker();
             this.button10 = new Button();
@@ -508,7 +508,7 @@ namespace 机房监控
             this.tabPage7.Controls.Add(this.label32);
             this.tabPage7.Controls.Add(this.textBox_leiji_xiaofei);
             this.tabPage7.Controls.Add(this.label33);
-            this.tabPage7.Controls.Add(this.dateTimePicker_chuangsheng_time);
+            this.tabPage7.Controls.Add(this.dateTimePicker_chusheng_riqi);
             this.tabPage7.Controls.Add(this.label34);
             this.tabPage7.Controls.Add(this.dateTimePicker_dengji_time);
             this.tabPage7.Controls.Add(this.button10);
@@ -959,10 +959,10 @@ namespace 机房监控
             this.label33.Location = new Point(20, 423);
             this.label33.Name = "label33";
             this.label33.Text = "出生日期";
-            // dateTimePicker_chuangsheng_time
-            this.dateTimePicker_chuangsheng_time.Location = new Point(90, 420);
-            this.dateTimePicker_chuangsheng_time.Name = "dateTimePicker_chuangsheng_time";
-            this.dateTimePicker_chuangsheng_time.Size = new Size(150, 21);
+            // dateTimePicker_chusheng_riqi
+            this.dateTimePicker_chusheng_riqi.Location = new Point(90, 420);
+            this.dateTimePicker_chusheng_riqi.Name = "dateTimePicker_chusheng_riqi";
+            this.dateTimePicker_chusheng_riqi.Size = new Size(150, 21);
             // label34
             this.label34.AutoSize = true;
             this.label34.Location = new Point(260, 423);
@@ -1306,7 +1306,7 @@ namespace 机房监控
         private Label label32;
         private TextBox textBox_leiji_xiaofei;
         private Label label33;
-        private DateTimePicker dateTimePicker_chuangsheng_time;
+        private DateTimePicker dateTimePicker_chusheng_riqi;
         private Label label34;
         private DateTimePicker dateTimePicker_dengji_time;
         private Button button10;

@@ -582,7 +582,7 @@ namespace 机房监控
                 hi.leiji_jifen = "0";
                 hi.leiji_xiaofei = "0";
                 hi.chongzhi_money = "0";
-                hi.chusheng_riqi = dateTimePicker_chuangsheng_time.Value.ToString();
+                hi.chusheng_riqi = dateTimePicker_chusheng_riqi.Value.ToString();
                 hi.dengji_time = dateTimePicker_dengji_time.Value.ToString();
                 hi.sex = "无卡";
                 hi.age = "无卡";

@@ -21,7 +21,7 @@ public class HuiyuanTests
             Assert.Equal("银卡", Cell(m, "dataGridView_huiyuan_info", 1, "card_type"));
             Assert.Equal(new[] { "C002", "赵六", "20", "5", "10" }, new[] { Text(m, "textBox_card_number"), Text(m, "textBox_user_name"),
                 Text(m, "textBox_chongzhi_money"), Text(m, "textBox_leiji_jifen"), Text(m, "textBox_leiji_xiaofei") });
-            Assert.Equal(new System.DateTime(2001, 1, 2), F<DateTimePicker>(m, "dateTimePicker_chuangsheng_time").Value.Date);
+            Assert.Equal(new System.DateTime(2001, 1, 2), F<DateTimePicker>(m, "dateTimePicker_chusheng_riqi").Value.Date);
             Assert.Equal(new System.DateTime(2025, 5, 6), F<DateTimePicker>(m, "dateTimePicker_dengji_time").Value.Date);
         }
     }
