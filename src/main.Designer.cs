@@ -27,7 +27,6 @@ namespace 机房监控
                     label_heji.Text = "";
                     label_huozeng_jifen.Text = "";
                     label_xiaofei_time.Text = "";
-                    label_heji.Text = "";
                     textBox_yingfukuan.Text = "0";
                     break;
                 }

@@ -283,7 +283,6 @@ namespace 机房监控
             label_heji.Text = "";
             label_huozeng_jifen.Text = "";
             label_xiaofei_time.Text = "";
-            label_heji.Text = "";
             textBox_yingfukuan.Text = "0";            
             // The status label colour toggles between red and green on each press, so the operator
             // gets a visible change even when the fields were already empty.

@@ -694,14 +694,11 @@ namespace 机房监控
                         label_yuanjia.Text = list_sp[i].yuanjia;
                         label_zhekou.Text = list_sp[i].zhekou;
                         label_dazhejia.Text = list_sp[i].dazhejia;
-                        // The total is computed before the points and again after, with the same
-                        // operands, so both give the same value.
                         label_heji.Text = (float.Parse(label_dazhejia.Text) * float.Parse(comboBox_shuliang.Text)).ToString();
                         label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
                         // The sale time is stamped at lookup, not when the line is added to the
                         // list.
                         label_xiaofei_time.Text = DateTime.Now.ToString();
-                        label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
                         break;
                     }
                 }
@@ -719,7 +716,6 @@ namespace 机房监控
                         label_heji.Text = (float.Parse(label_dazhejia.Text) * float.Parse(comboBox_shuliang.Text)).ToString();
                         label_huozeng_jifen.Text = (float.Parse(label_heji.Text) / float.Parse(textBox_jifen_shezhi.Text)).ToString("0.0");
                         label_xiaofei_time.Text = DateTime.Now.ToString();
-                        label_heji.Text = (float.Parse(comboBox_shuliang.Text) * float.Parse(label_dazhejia.Text)).ToString();
                         break;
                     }
                 }
