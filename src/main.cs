@@ -730,9 +730,9 @@ namespace 机房监控
             }
             else
             {
-                // With auto-add checked in scanner mode, the first successful scan only sets
-                // saoma_to_chaxun. Every later scan adds the item straight to the list through
-                // button5_Click.
+                // With auto-add checked in scanner mode, a lookup adds the item straight to the
+                // list through button5_Click when saoma_to_chaxun is set (Enter in the scan box
+                // sets it first, so every scan adds); otherwise it only sets the flag.
                 if (checkBox3.Checked && have_saomaqiang)
                 {
                     if (saoma_to_chaxun)
